@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using EZFreeRibbon.Properties;
 using EZFreeRibbon;
 namespace EZFreeRibbon
