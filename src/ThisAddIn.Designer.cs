@@ -34,8 +34,8 @@ namespace EZFreeRibbon
             string val;
             try
             {
-                Microsoft.Win32.RegistryKey sk1 = regkey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE1);
-                val = (string)sk1.GetValue(value);
+                using (Microsoft.Win32.RegistryKey sk1 = regkey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE1))
+                    val = (string)sk1.GetValue(value);
             }
             catch
             {
@@ -55,8 +55,8 @@ namespace EZFreeRibbon
             string val;
             try
             {
-                Microsoft.Win32.RegistryKey sk1 = regkey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE1);
-                val = (string)sk1.GetValue(value);
+                using (Microsoft.Win32.RegistryKey sk1 = regkey.OpenSubKey(Constants.REGISTRY_KEYS.SOFTWARE1))
+                    val = (string)sk1.GetValue(value);
             }
             catch
             {
@@ -99,8 +99,8 @@ namespace EZFreeRibbon
                 regkey = Microsoft.Win32.Registry.CurrentUser;
             try
             {
-                Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1);
-                sk1.SetValue(key, Value);
+                using (Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1))
+                    sk1.SetValue(key, Value);
             }
             catch
             {
@@ -117,8 +117,8 @@ namespace EZFreeRibbon
                 regkey = Microsoft.Win32.Registry.CurrentUser;
             try
             {
-                Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1);
-                sk1.SetValue(key, Value);
+                using (Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1))
+                    sk1.SetValue(key, Value);
             }
             catch
             {
@@ -135,8 +135,8 @@ namespace EZFreeRibbon
                 regkey = Microsoft.Win32.Registry.CurrentUser;
             try
             {
-                Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE + pkg);
-                sk1.SetValue(key, Value);
+                using (Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE + pkg))
+                    sk1.SetValue(key, Value);
             }
             catch
             {
@@ -150,8 +150,8 @@ namespace EZFreeRibbon
                 regkey = Microsoft.Win32.Registry.LocalMachine;
             else
                 regkey = Microsoft.Win32.Registry.CurrentUser;
-            Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1);
-            sk1.DeleteValue(Value);
+            using (Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE1))
+                sk1.DeleteValue(Value, false);
         }
         public static void DeleteRegKy(string pkg, string Value)
         {
@@ -161,8 +161,8 @@ namespace EZFreeRibbon
                 regkey = Microsoft.Win32.Registry.LocalMachine;
             else
                 regkey = Microsoft.Win32.Registry.CurrentUser;
-            Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE + pkg);
-            sk1.DeleteValue(Value);
+            using (Microsoft.Win32.RegistryKey sk1 = regkey.CreateSubKey(Constants.REGISTRY_KEYS.SOFTWARE + pkg))
+                sk1.DeleteValue(Value, false);
         }
     }
 }
