@@ -1,8 +1,3 @@
-using System;
-using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using EZFreeRibbon.Properties;
-using EZFreeRibbon;
 namespace EZFreeRibbon
 {
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
