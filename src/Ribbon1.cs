@@ -138,11 +138,10 @@ namespace EZFreeRibbon
             // Replaces the designer's fixed "Version: 1.0" text with the value stored under
             // "Version". An empty value leaves just the prefix.
             this.Version.Label = "EZ-Free Version: " + RegistryUtils.ReadRegKey("Version");
-            var Q = RegistryUtils.ReadRegKeyR("Q");
             // Any non-empty value turns on the sponsor entry and replaces its designer text with
             // the shorter "Sponsored by". An empty value leaves it disabled with its default
             // label.
-            if (Q != "")
+            if (RegistryUtils.ReadRegKeyR("Q") != "")
             {
                 this.Sponsor.Enabled = true;
                 this.Sponsor.Label = "Sponsored by";
